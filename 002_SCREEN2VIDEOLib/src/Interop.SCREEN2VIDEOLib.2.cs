@@ -303,4 +303,66 @@ namespace SCREEN2VIDEOLib
     /// </summary>
     [ComVisible(false)]
     public delegate void _DScreen2VideoEvents_DeviceChangeEventHandler();
+    
+    /// <summary>
+    /// Coclass interface: new Screen2Video() creates a Screen2VideoClass.
+    /// </summary>
+    [Guid("F3D1AE81-4CFD-4BD4-9E08-53745AD6F97B")]
+    [CoClass(typeof(Screen2VideoClass))]
+    [ComImport()]
+    public interface Screen2Video : _DScreen2Video, _DScreen2VideoEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The DeviceChange event of _DScreen2VideoEvents as a managed event. A subscription on a
+    /// Screen2VideoClass is handed to the event provider that this attribute names.
+    /// </summary>
+    [ComEventInterface(typeof(_DScreen2VideoEvents), typeof(_DScreen2VideoEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _DScreen2VideoEvents_Event
+    {
+        
+        event _DScreen2VideoEvents_DeviceChangeEventHandler DeviceChange;
+    }
+    
+    internal sealed partial class _DScreen2VideoEvents_EventProvider
+    {
+        
+        event _DScreen2VideoEvents_DeviceChangeEventHandler _DScreen2VideoEvents_Event.DeviceChange
+        {
+            add { this.add_DeviceChange(value); }
+            remove { this.remove_DeviceChange(value); }
+        }
+        
+        /// <summary>
+        /// Unadvises every remaining sink and releases the connection point, so that a later
+        /// add_DeviceChange starts afresh through Init.
+        /// </summary>
+        public void Finalize()
+        {
+            bool fLockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref fLockTaken);
+                if ((this.m_ConnectionPoint != null))
+                {
+                    foreach (_DScreen2VideoEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (fLockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+    }
 }

@@ -412,6 +412,36 @@ namespace SCREEN2VIDEOLib {
         string FindWMVProfileName(short index);
     }
 
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("E731F993-3E5D-4667-8D77-0B0FA05A2ED7")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SCREEN2VIDEOLib.AudioCompressorsClass))]
+    public interface AudioCompressors : SCREEN2VIDEOLib.IAudioCompressors {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("5288FC41-5762-443F-8FC9-9E3FB38E3C46")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SCREEN2VIDEOLib.AudioDevicesClass))]
+    public interface AudioDevices : SCREEN2VIDEOLib.IAudioDevices {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("3F32BC4C-D728-4F25-9678-35A0E74FA96C")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SCREEN2VIDEOLib.AudioInputPinsClass))]
+    public interface AudioInputPins : SCREEN2VIDEOLib.IAudioInputPins {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("D183F4A3-D072-4E3E-A100-003136D6840F")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SCREEN2VIDEOLib.VideoCompressorsClass))]
+    public interface VideoCompressors : SCREEN2VIDEOLib.IVideoCompressors {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("5960AD91-6764-4C7E-9E56-C867434D44A3")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(SCREEN2VIDEOLib.WMVProfilesClass))]
+    public interface WMVProfiles : SCREEN2VIDEOLib.IWMVProfiles {
+    }
+    
     /// <summary>
     /// Every member carries an explicit number, so adding or reordering entries leaves the existing
     /// values unchanged.

@@ -157,6 +157,7 @@ namespace SCREEN2VIDEOLib
         /// </summary>
         [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x71)]
         public virtual extern short MP4DetectGPU();
+        public virtual extern event _DScreen2VideoEvents_DeviceChangeEventHandler DeviceChange;
     }
 
     /// <summary>
