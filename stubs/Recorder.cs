@@ -163,7 +163,7 @@ namespace Screen2VideoStandIn
         }
 
         public short GetAudioDeviceCount() => (short)component.AudioDevices.Count;
-        public string GetAudioDeviceName(short iIndex) => Component.NameAt(component.AudioDevices, iIndex);
+        public string GetAudioDeviceName(short iIndex) => component.AudioDevices.FindDeviceName(iIndex);
 
         /// <summary>Chooses the audio device whose input pins are answered.</summary>
         public bool RefreshAudioInputPin(short iAudioDeviceIndex)
@@ -178,7 +178,7 @@ namespace Screen2VideoStandIn
 
         public void RefreshAudioDevice(short iAudioDeviceIndex) => RefreshAudioInputPin(iAudioDeviceIndex);
         public short GetAudioInputPinCount() => (short)component.InputPins.ChosenPins.Length;
-        public string GetAudioInputPinName(short iIndex) => Component.NameAt(component.InputPins.ChosenPins, iIndex);
+        public string GetAudioInputPinName(short iIndex) => component.InputPins.FindInputPinName(iIndex);
         public short GetPlaybackDeviceCount() => (short)PlaybackDevices.Count;
         public string GetPlaybackDeviceName(short iIndex) => Component.NameAt(PlaybackDevices, iIndex);
         public short GetVideoCompressorCount() => (short)component.VideoCompressors.Count;
