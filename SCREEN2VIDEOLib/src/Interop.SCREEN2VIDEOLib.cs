@@ -51,31 +51,13 @@ namespace SCREEN2VIDEOLib {
         /// Init
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             // The connection point found for this interface ID receives the sink helpers in
             // add_DeviceChange, so the ID must name the event interface those helpers implement.
-            System.Guid tmp2 = new System.Guid(new byte[] {
-                        98,
-                        122,
-                        136,
-                        232,
-                        194,
-                        226,
-                        183,
-                        76,
-                        170,
-                        130,
-                        89,
-                        133,
-                        167,
-                        234,
-                        91,
-                        17});
+            System.Guid eventInterfaceId = typeof(SCREEN2VIDEOLib._DScreen2VideoEvents).GUID;
             // If the container has no connection point for this ID, the failing HRESULT surfaces
             // as an exception. m_ConnectionPoint then stays null, so the next subscription tries
             // Init again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out this.m_ConnectionPoint);
             // Init runs only while no connection point is held, so starting a new list here never
             // discards live sinks.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
