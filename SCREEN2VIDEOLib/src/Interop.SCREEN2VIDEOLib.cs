@@ -30,8 +30,8 @@ namespace SCREEN2VIDEOLib {
         /// _DScreen2VideoEvents_SinkHelper
         /// </summary>
         internal _DScreen2VideoEvents_SinkHelper() {
-            // A cookie of 0 marks a helper not yet advised. add_DeviceChange stores the real
-            // cookie right after Advise.
+            // A cookie of 0 marks a helper not yet advised. Advise in add_DeviceChange writes
+            // the real cookie.
             this.m_dwCookie = 0;
             this.m_DeviceChangeDelegate = null;
         }
@@ -94,13 +94,11 @@ namespace SCREEN2VIDEOLib {
                     this.Init();
                 }
                 SCREEN2VIDEOLib._DScreen2VideoEvents_SinkHelper helper = new SCREEN2VIDEOLib._DScreen2VideoEvents_SinkHelper();
-                int cookie = 0;
                 // Every subscription gets its own sink helper and its own Advise cookie, so the
                 // same handler added twice is called twice per notification.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is kept on the helper because Unadvise in remove_DeviceChange needs
                 // it to detach exactly this sink.
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DeviceChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -129,9 +127,8 @@ namespace SCREEN2VIDEOLib {
                             // Delegate Equals compares target and method, so a new delegate built
                             // from the same method on the same object still finds the sink added
                             // with the earlier one.
-                            if ((((helper.m_DeviceChangeDelegate != null) 
-                                        && helper.m_DeviceChangeDelegate.Equals(handler)) 
-                                        == true)) {
+                            if (((helper.m_DeviceChangeDelegate != null) 
+                                        && helper.m_DeviceChangeDelegate.Equals(handler))) {
                                 // Only the first matching helper is removed before the loop
                                 // breaks. A handler added twice holds two sinks with two cookies,
                                 // and needs two removals before it stops firing.
