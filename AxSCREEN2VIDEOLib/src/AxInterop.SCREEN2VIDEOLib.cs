@@ -52,9 +52,8 @@ namespace AxSCREEN2VIDEOLib {
         }
         public virtual void DeviceChange()
         {
-            System.EventArgs e = new System.EventArgs();
             // Sender is the hosting control, not this sink.
-            this.parent.RaiseOnDeviceChange(this.parent, e);
+            this.parent.RaiseOnDeviceChange(this.parent, new System.EventArgs());
         }
     }
 }
